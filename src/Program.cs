@@ -39,6 +39,7 @@ namespace decrypt_img
             if (key.Length != 54)
             {
                 Console.WriteLine("sorry, but the bkpe standard mandates a key length of 54 bytes");
+                return;
             }
             Encryption.encrypt(inPut, inPut.Length, key, key.Length);
             FileStream file = new FileStream(opFile + ".bkenc", FileMode.Create, FileAccess.Write);

@@ -32,12 +32,13 @@ public class ProgramTests
     }
 
     [Fact]
-    public void RefusesMissingFiles()
+    public void RefusesMissingFilesAndEmptyKey()
     {
         string file = Path.GetTempFileName(), key = Path.GetTempFileName();
         File.WriteAllText(file, "picture");
         Assert.Contains("that's not even a file, bye!", Run(file + ".none"));
         Assert.Contains("that's not even a file, bye!", Run(file, key + ".none"));
+        Assert.Contains("mandates a key length of 54 bytes", Run(file, key));
         Assert.False(File.Exists(file + ".bkenc"));
     }
 }
