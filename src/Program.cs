@@ -22,7 +22,7 @@ namespace decrypt_img
                 Console.WriteLine("that's not even a file, bye!");
                 return;
             }
-            byte[] inPut = File.ReadAllBytes(inputFile);
+            byte[] input = File.ReadAllBytes(inputFile);
             Console.WriteLine("now give your encryption key in a file: ");
             inputFile = Console.ReadLine();
             if (File.Exists(inputFile))
@@ -41,9 +41,9 @@ namespace decrypt_img
                 Console.WriteLine("sorry, but the bkpe standard mandates a key length of 54 bytes");
                 return;
             }
-            Encryption.encrypt(inPut, inPut.Length, key, key.Length);
+            Encryption.encrypt(input, input.Length, key, key.Length);
             FileStream file = new FileStream(opFile + ".bkenc", FileMode.Create, FileAccess.Write);
-            file.Write(inPut, 0, inPut.Length);
+            file.Write(input, 0, input.Length);
             file.Close();
         }
     }
